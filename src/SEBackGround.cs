@@ -41,8 +41,8 @@ namespace SEBackGround
             Load += new EventHandler(SEBackGround_Load);
             sFormTitel = "SEHintergrund - " + System.Windows.Forms.Application.ProductVersion;
 
-            // These defaults stay in force for any attribute or node the setup file does not
-            // supply.
+            // These defaults stay in force only for the values that LeseSetup skips after an
+            // error; a missing attribute or node reads as 0.
             cColor1 = 16777215L;
             cColor2 = 9737364L;
             iType = 6;

@@ -166,9 +166,7 @@ namespace SEBackGround
             }
             catch (Exception ex)
             {
-                // If the node itself is null, reading its Name here throws again, and that error
-                // is not caught.
-                MessageBox.Show(ex.Message + "\r\n\r\n" + xmlZeile.Name, "Fehler bei LeseAttribute ");
+                MessageBox.Show(ex.Message + "\r\n\r\n" + xmlZeile?.Name, "Fehler bei LeseAttribute ");
             }
             return sWert;
         }
@@ -187,7 +185,7 @@ namespace SEBackGround
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message + "\r\n\r\n" + xmlZeile.Name, "Fehler bei LeseAttribute als Ineteger");
+                MessageBox.Show(ex.Message + "\r\n\r\n" + xmlZeile?.Name, "Fehler bei LeseAttribute als Ineteger");
             }
             return iWert;
         }
@@ -202,7 +200,7 @@ namespace SEBackGround
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message + "\r\n\r\n" + xmlZeile.Name, "Fehler bei LeseAttribute als Double");
+                MessageBox.Show(ex.Message + "\r\n\r\n" + xmlZeile?.Name, "Fehler bei LeseAttribute als Double");
             }
             return dWert;
         }
