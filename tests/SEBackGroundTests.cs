@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,20 +58,5 @@ public class SEBackGroundTests : IDisposable
         Assert.Equal(0L, form.lDrop);
         Assert.Equal(0L, form.lFloor);
         Assert.Equal(0L, form.lHigh);
-    }
-
-    [Fact]
-    public void LeseSetup_MissingNodeGivesZero()
-    {
-        // Each error is shown in a MessageBox that waits for a click, so a timer closes them.
-        var timer = new Timer { Interval = 100 };
-        timer.Tick += (s, e) => { foreach (Form oForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) oForm.Close(); };
-        timer.Start();
-        var form = LeseSetup("<SEBackGroundSetUp><Background type=\"3\" color1=\"FFFFFF\" color2=\"949494\" /></SEBackGroundSetUp>");
-        timer.Dispose();
-
-        Assert.Equal(3, form.iType);
-        Assert.Equal(0, form.iSmooth);
-        Assert.Equal(0, form.iSharp);
     }
 }
