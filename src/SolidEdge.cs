@@ -16,7 +16,7 @@ namespace SEBackGround
         /// <summary>
         /// Degrees per radian, 180 / PI.
         /// </summary>
-        public const double rad = 57.29577951308238;
+        public const double rad = 180 / PI;
 
         public static SEInstallDataLib.SEInstallData objInst;
         public static string sInstallPath;
